@@ -21,7 +21,6 @@ namespace AxWTComm_OCX {
     using System.ComponentModel;
     using System.Globalization;
     using System.IO.Ports;
-    using System.Text;
     using System.Windows.Forms;
     using WTComm_OCX;
 
@@ -43,7 +42,7 @@ namespace AxWTComm_OCX {
 
         private SerialPort port;
         private Timer timer = new Timer();
-        private StringBuilder received = new StringBuilder();
+        private string received = "";
         private bool requested;
         private int requestTime;
         private int timeouts;
@@ -102,7 +101,7 @@ namespace AxWTComm_OCX {
                 return 0;
             }
 
-            received.Length = 0;
+            received = "";
             requested = false;
             timeouts = 0;
             reported = false;
@@ -117,12 +116,12 @@ namespace AxWTComm_OCX {
 
         private void timer_Tick(object sender, EventArgs e) {
             if (port.BytesToRead > 0) {
-                received.Append(port.ReadExisting());
+                received += port.ReadExisting();
             }
             int end;
-            while ((end = received.ToString().IndexOf(ETX)) >= 0) {
-                string reply = received.ToString(0, end);
-                received.Remove(0, end + 1);
+            while ((end = received.IndexOf(ETX)) >= 0) {
+                string reply = received.Substring(0, end);
+                received = received.Substring(end + 1);
                 Reply(reply);
             }
 
