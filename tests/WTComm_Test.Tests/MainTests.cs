@@ -3,6 +3,7 @@ namespace WTComm_Test.Tests {
     using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
+    using System.IO.Ports;
     using System.Reflection;
     using System.Threading;
     using System.Windows.Forms;
@@ -172,6 +173,16 @@ namespace WTComm_Test.Tests {
         public void MalformedSettingsRefuseToOpen() {
             Scale("1");
             Assert.NotEqual(1, OpenControl("9600,X,7,1"));
+        }
+
+        [Fact]
+        public void OpeningAgainClosesThePortOpenBefore() {
+            short status = -1;
+            Scale("1");
+            Assert.Equal(1, OpenControl("9600,E,7,1"));
+            SerialPort before = (SerialPort)typeof(AxWTComm).GetField("port", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Assert.Equal(1, control.ScaleOpen(ref status));
+            Assert.False(before.IsOpen);
         }
 
         [Fact]

@@ -87,6 +87,8 @@ namespace AxWTComm_OCX {
                 return 1;
             }
 
+            short closed = 0;
+            ScaleOpen(ref closed);      // Frees a port still open.
             try {
                 string[] fields = Settings.Split(',');
                 port = new SerialPort("COM" + CommPort);
