@@ -97,7 +97,7 @@ namespace WTComm_Test {
             this.serialPort = (short)(lstPort.SelectedIndex + 1);
 
             if (this.serialPort > 0) {
-                axWTComm.CommPort = (short)serialPort;
+                axWTComm.CommPort = serialPort;
                 String strSettingString = String.Concat(lstBaudRate.SelectedItem, ",", lstParityBit.SelectedItem, ",", lstDataBits.SelectedItem, ",", lstStopBits.SelectedItem);
 
                 axWTComm.Settings = strSettingString;
@@ -138,7 +138,7 @@ namespace WTComm_Test {
                         float fWeight = (float)axWTComm.Wt;
                         txtWeight.Text = fWeight.ToString();
                         short atZero = axWTComm.AtZero;
-                        if (atZero == (short)-1)
+                        if (atZero == -1)
                             lblZero.Visible = true;
                         else
                             lblZero.Visible = false;
