@@ -162,7 +162,7 @@ namespace WTComm_Test {
         }
 
         private void btnZero_Click(object sender, EventArgs e) {
-            if (axWTComm.ConnectStatus == 1) {
+            if (axWTComm.ConnectStatus == wtConst.wtSCALE_ONLINE) {
                 axWTComm.ZeroScale();               
             }
         }
