@@ -189,8 +189,8 @@ namespace WTComm_Test.Tests {
         public void OverCapacityRaisesErrorAndNoWeight() {
             Scale("150");
             Assert.Equal(1, OpenControl("9600,E,7,1"));
-            Assert.True(WaitFor(() => events.Contains(5)));
-            Assert.DoesNotContain(1, events);
+            Assert.True(WaitFor(() => events.Contains(wtConst.wtWTCOMM_EV_ERROR)));
+            Assert.DoesNotContain(wtConst.wtWTCOMM_EV_WEIGHT, events);
         }
 
         [Fact]
@@ -199,7 +199,7 @@ namespace WTComm_Test.Tests {
             Assert.Equal(1, OpenControl("9600,E,7,1"));
             Assert.True(WaitFor(() => events.Count == 1));
             Assert.False(WaitFor(() => events.Count > 1, 1));
-            Assert.Equal(new int[] { 1 }, events);
+            Assert.Equal(new int[] { wtConst.wtWTCOMM_EV_WEIGHT }, events);
         }
     }
 }
